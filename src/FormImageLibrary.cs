@@ -47,7 +47,7 @@ namespace WatermarkPDFPro
         {
             string sLangName = Properties.Settings.Default.sLanguage;
 
-            string path = System.IO.Directory.GetCurrentDirectory();
+            string path = Properties.Settings.Default.appPath;
             path += @"\lang.ini";
             IniFile inif = new IniFile(path);
 

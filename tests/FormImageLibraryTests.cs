@@ -40,7 +40,7 @@ namespace WatermarkPDFPro.Tests
                 a.Save(Path.Combine(dir, "ImageLibrary", "Protection", "a.png"));
                 b.Save(Path.Combine(dir, "ImageLibrary", "Protection", "b.png"));
             }
-            Directory.SetCurrentDirectory(dir);
+            Directory.SetCurrentDirectory(Path.GetTempPath()); // not the program's folder
             Settings.Default.sLanguage = "english";
             Settings.Default.appPath = dir;
 
