@@ -43,9 +43,7 @@ namespace WatermarkPDFPro
 
             String s_Lang = cmd_line.Substring(start_pos, end_pos - start_pos);
             String spaced_Lang = s_Lang.Replace("#", " ");
-            String sLang = spaced_Lang;
-            String sLogfilesLanguage = sLang.ToLower();
-            Properties.Settings.Default.sLanguage = sLogfilesLanguage;
+            Properties.Settings.Default.sLanguage = spaced_Lang.ToLower();
 
             //
             // The version string.
